@@ -1,0 +1,72 @@
+using System;
+using System.Diagnostics;
+using System.Windows;
+using System.Windows.Controls;
+using Microsoft.Win32;
+using System.IO;
+
+namespace GetAllText
+{
+    /// <summary>
+    ///     Interaction logic for App.xaml
+    /// </summary>
+    public partial class App : Application
+    {
+    }
+
+
+    /// <summary>
+    ///     Interaction logic for MainWindow.xaml
+    /// </summary>
+    public partial class MainWindow : Window
+    {
+        public MainWindow()
+        {
+            InitializeComponent();
+        }
+
+        private void GotTextBtn_Click(object sender, RoutedEventArgs e)
+        {
+            OpenFileDialog openf = new OpenFileDialog { Filter = "*.txt; | *.txt;" };
+            if (openf.ShowDialog() == true)
+            {
+                string text = File.ReadAllText(openf.FileName);
+                string[] textn = text.Split('\n');
+                AllTextN.Text = textn.Length.ToString();
+                int num = 0;
+                foreach (string text2 in textn)
+                {
+                    num += text2.Split(' ').Length;
+                }
+                AllText.Text = num.ToString();
+                TextD.Text = text;
+            }
+        }
+
+        private void SaveTextBtn_Click(object sender, RoutedEventArgs e)
+        {
+            SaveFileDialog savef = new SaveFileDialog { Filter = "*.txt; | *.txt;" };
+            if (savef.ShowDialog() == true)
+            {
+                FileStream c = File.Create(savef.FileName);
+                c.Close();
+                File.WriteAllText(savef.FileName, TextD.Text);
+                Process.Start(savef.FileName);
+            }
+        }
+
+        private void TextD_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            string text = TextD.Text;
+            string[] textn = text.Split('\n');
+            AllTextN.Text = textn.Length.ToString();
+            int num = 0;
+            foreach (string text2 in textn)
+            {
+                num += text2.Split(' ').Length;
+            }
+            AllText.Text = num.ToString();
+            TextD.Text = text;
+        }
+    }
+}
