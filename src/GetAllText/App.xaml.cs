@@ -36,7 +36,7 @@ namespace GetAllText
                 int num = 0;
                 foreach (string text2 in textn)
                 {
-                    num += text2.Split(' ').Length;
+                    num += text2.Split(new[] { ' ', '\r' }, StringSplitOptions.RemoveEmptyEntries).Length;
                 }
                 AllText.Text = num.ToString();
                 TextD.Text = text;
@@ -63,7 +63,7 @@ namespace GetAllText
             int num = 0;
             foreach (string text2 in textn)
             {
-                num += text2.Split(' ').Length;
+                num += text2.Split(new[] { ' ', '\r' }, StringSplitOptions.RemoveEmptyEntries).Length;
             }
             AllText.Text = num.ToString();
             TextD.Text = text;
