@@ -31,14 +31,14 @@ namespace GetAllText
             if (openf.ShowDialog() == true)
             {
                 string text = File.ReadAllText(openf.FileName);
-                string[] textn = text.Split('\n');
-                AllTextN.Text = textn.Length.ToString();
-                int num = 0;
-                foreach (string text2 in textn)
+                string[] lines = text.Split('\n');
+                AllTextN.Text = lines.Length.ToString();
+                int words = 0;
+                foreach (string line in lines)
                 {
-                    num += text2.Split(new[] { ' ', '\r' }, StringSplitOptions.RemoveEmptyEntries).Length;
+                    words += line.Split(new[] { ' ', '\r' }, StringSplitOptions.RemoveEmptyEntries).Length;
                 }
-                AllText.Text = num.ToString();
+                AllText.Text = words.ToString();
                 TextD.Text = text;
             }
         }
@@ -58,14 +58,14 @@ namespace GetAllText
         private void TextD_TextChanged(object sender, TextChangedEventArgs e)
         {
             string text = TextD.Text;
-            string[] textn = text.Split('\n');
-            AllTextN.Text = textn.Length.ToString();
-            int num = 0;
-            foreach (string text2 in textn)
+            string[] lines = text.Split('\n');
+            AllTextN.Text = lines.Length.ToString();
+            int words = 0;
+            foreach (string line in lines)
             {
-                num += text2.Split(new[] { ' ', '\r' }, StringSplitOptions.RemoveEmptyEntries).Length;
+                words += line.Split(new[] { ' ', '\r' }, StringSplitOptions.RemoveEmptyEntries).Length;
             }
-            AllText.Text = num.ToString();
+            AllText.Text = words.ToString();
             TextD.Text = text;
         }
     }
