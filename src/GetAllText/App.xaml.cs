@@ -48,8 +48,7 @@ namespace GetAllText
             SaveFileDialog savef = new SaveFileDialog { Filter = "*.txt; | *.txt;" };
             if (savef.ShowDialog() == true)
             {
-                FileStream c = File.Create(savef.FileName);
-                c.Close();
+                File.Create(savef.FileName).Close();
                 File.WriteAllText(savef.FileName, TextD.Text);
                 Process.Start(savef.FileName);
             }
